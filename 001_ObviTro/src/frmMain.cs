@@ -401,7 +401,7 @@ namespace ObviTro
 
             // Rent allocations belong to the booking, and every other type belongs to the matching
             // additional cost, looked up by AddCostId.
-            if (allocation.Type == AllocationType.RentAllocation)
+            if (allocation.Type == AllocationType.RentReceipt)
             {
                 _currentBooking.AddAllocation(allocation);
             }

@@ -162,9 +162,9 @@ namespace ObviTro.Classes
             {
                 allocatedAmount = Math.Min(_resNode.Outstanding, _receipt.TotalAvailable);
             }
-            // Adds the capped total onto the current amount; with 50.00 existing and 30.00 extra,
-            // 80.00 is added, making 130.00.
-            allocation.AllocatedAmount += Math.Round(allocatedAmount, 2);
+            // Sets the capped total; with 50.00 existing and 30.00 extra, the allocation holds
+            // 80.00.
+            allocation.AllocatedAmount = Math.Round(allocatedAmount, 2);
         }
 
         /// <summary>
