@@ -2,7 +2,7 @@ using System;
 using System.Data;
 using System.Windows.Forms;
 
-using FenreLio.Classes.Enums;
+using static FenreLio.Classes.Enums;
 using FenreLio.Reports;
 
 namespace FenreLio

@@ -2,6 +2,7 @@ using System;
 using System.Data;
 using System.Data.Common;
 using System.Data.OleDb;
+using PritaVo.Classes;
 
 namespace FenreLio.Classes
 {
