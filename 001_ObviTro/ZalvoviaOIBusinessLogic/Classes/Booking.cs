@@ -170,14 +170,15 @@ namespace ZalvoviaOIBusinessLogic.Classes
             }
         }
 
+        /// <summary>
+        /// Four short lines: frmMain's details label shows no more.
+        /// </summary>
         public string GetDetailedDescription()
         {
             return "Booking: " + BookingNumber + " (" + GetStatusDesc() + ")" + Environment.NewLine +
-                "Item: " + ItemCode + Environment.NewLine +
-                "Customer: " + ClientCode + " - " + ClientDescription + Environment.NewLine +
-                "Dates: " + ArrivalDate.ToString("yyyy-MM-dd") + " to " + DepartureDate.ToString("yyyy-MM-dd") + Environment.NewLine +
-                "Invoice: " + InvoiceNum + Environment.NewLine +
-                "Rent: " + RentAmount.ToString("0.00") + ", allocated " + TotalAllocatedRent.ToString("0.00");
+                "Item: " + ItemCode + ", Invoice: " + InvoiceNum + Environment.NewLine +
+                ArrivalDate.ToString("yyyy-MM-dd") + " to " + DepartureDate.ToString("yyyy-MM-dd") + Environment.NewLine +
+                "Rent: " + RentAmount.ToString("0.00");
         }
         #endregion
     }

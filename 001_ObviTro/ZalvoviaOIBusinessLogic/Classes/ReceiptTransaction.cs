@@ -62,13 +62,15 @@ namespace ZalvoviaOIBusinessLogic.Classes
             RecAllocations.Remove(allocation);
         }
 
+        /// <summary>
+        /// Four short lines (frmMain's details label shows no more), the description last.
+        /// </summary>
         public string GetDetailedDescription()
         {
-            return "Receipt: " + DocumentNumber + Environment.NewLine +
-                "Date: " + TransactionDate.ToString("yyyy-MM-dd") + Environment.NewLine +
-                "Description: " + Description + Environment.NewLine +
+            return "Receipt: " + DocumentNumber + ", " + TransactionDate.ToString("yyyy-MM-dd") + Environment.NewLine +
                 "Total: " + ReceiptTotal.ToString("0.00") + Environment.NewLine +
-                "Available: " + TotalAvailable.ToString("0.00");
+                "Available: " + TotalAvailable.ToString("0.00") + Environment.NewLine +
+                Description;
         }
         #endregion
     }

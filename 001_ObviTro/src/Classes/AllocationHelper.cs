@@ -124,9 +124,9 @@ namespace ObviTro.Classes
 
         private void UpdateExisting(ZalvoviaOIBusinessLogic.Classes.Allocation allocation)
         {
-            // Starts from the amount already allocated, so the cap below applies to the new total,
-            // not just the added part.
-            decimal allocatedAmount = allocation.AllocatedAmount;
+            // Starts from 0: the cap below applies to the added part, since the receipt's available
+            // amount and the target's outstanding amount already leave out what is allocated.
+            decimal allocatedAmount = 0M;
             allocation.AllocationDate = DateTime.Now;
             allocation.AutoAllocation = false;
             allocation.AutoOrder = -1;
@@ -156,15 +156,14 @@ namespace ObviTro.Classes
                 allocatedAmount += CustomAmount;
             }
 
-            // Caps the combined amount to the smaller of the open receipt balance and the
+            // Caps the added amount to the smaller of the open receipt balance and the
             // outstanding on the target.
             if (allocatedAmount > _receipt.TotalAvailable || allocatedAmount > _resNode.Outstanding)
             {
                 allocatedAmount = Math.Min(_resNode.Outstanding, _receipt.TotalAvailable);
             }
-            // Sets the capped total; with 50.00 existing and 30.00 extra, the allocation holds
-            // 80.00.
-            allocation.AllocatedAmount = Math.Round(allocatedAmount, 2);
+            // Adds the capped part; with 50.00 existing and 30.00 extra, the allocation holds 80.00.
+            allocation.AllocatedAmount += Math.Round(allocatedAmount, 2);
         }
 
         /// <summary>
