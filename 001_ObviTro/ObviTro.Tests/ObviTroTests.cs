@@ -31,7 +31,7 @@ namespace ObviTro.Tests
             using (SqliteConnection connection = new SqliteConnection("Data Source=" + _dbPath))
             {
                 connection.Open();
-                new SqliteCommand(File.ReadAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../../../db/schema.sql")) + @"
+                new SqliteCommand(File.ReadAllText(Path.Combine(Path.GetDirectoryName(typeof(ObviTroTests).Assembly.Location), "../../../../../db/schema.sql")) + @"
                     INSERT INTO Bookings (BookingNumber, ItemCode, ItemPrice, Status, ClientCode, ClientDescription, InvoiceNum, ArrivalDate, DepartureDate)
                         VALUES (101, 'U1', 500, 1, 'C1', 'Alpha', 'INV101', date('now', 'localtime', 'start of month') || ' 00:00:00', date('now', 'localtime', 'start of month', '+9 days') || ' 00:00:00');
                     INSERT INTO ReservationAdditionalCosts (ID, ReservationNum, InclCharge, RateCode, Description, ReportGroup) VALUES (1, 101, 150, 'WATER', 'Water', 1);

@@ -26,7 +26,7 @@ namespace ZalvoviaOIBusinessLogic.Tests
             // the machine hive): refuse to write LastAuth unless HOME is a temporary folder.
             Assert.StartsWith(Path.GetTempPath(), Environment.GetFolderPath(Environment.SpecialFolder.Personal) + "/");
 
-            Exec(File.ReadAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../../../db/schema.sql")) + @"
+            Exec(File.ReadAllText(Path.Combine(Path.GetDirectoryName(typeof(BusinessLogicTests).Assembly.Location), "../../../../../db/schema.sql")) + @"
                 INSERT INTO Bookings (BookingNumber, ItemCode, ItemPrice, Status, ClientCode, ClientDescription, InvoiceNum, ArrivalDate, DepartureDate, PackageComponent) VALUES
                     (101, 'U1', 500, 1, 'C1', 'Alpha', 'INV101', '2024-03-05 00:00:00', '2024-03-25 00:00:00', 0),
                     (102, 'U2', 300, 1, 'C1', 'Alpha', 'INV102', '2024-03-31 00:00:00', '2024-04-05 00:00:00', 1),

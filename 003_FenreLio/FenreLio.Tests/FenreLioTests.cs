@@ -29,7 +29,7 @@ namespace FenreLio.Tests
         {
             Assert.True(Environment.GetFolderPath(Environment.SpecialFolder.Personal).StartsWith(Path.GetTempPath()), "Run the tests with HOME set to a temporary folder: they write the registry.");
             SqliteConnection.CreateFile(_dbFile);
-            Execute(File.ReadAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "schema.sql")) + @"
+            Execute(File.ReadAllText(Path.Combine(Path.GetDirectoryName(typeof(FenreLioTests).Assembly.Location), "schema.sql")) + @"
                 INSERT INTO Item (Code, Description, CommunalType, ShowOnGrid) VALUES ('U01', 'Unit 1', 0, 1), ('U02', 'Hall', 1, 1);
                 INSERT INTO Bookings (BookingNumber, ItemCode, ItemPrice, ClientCode, ClientDescription, Invoiced, InvoiceNum, ArrivalDate, DepartureDate) VALUES
                     (1, 'U01', 100, 'C1', 'Client One', 1, 'INV1', '2025-03-01 00:00:00', '2025-03-31 00:00:00'),
