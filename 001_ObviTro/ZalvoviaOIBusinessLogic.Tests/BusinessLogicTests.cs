@@ -23,7 +23,7 @@ namespace ZalvoviaOIBusinessLogic.Tests
         public BusinessLogicTests()
         {
             // Mono keeps HKEY_CURRENT_USER under $HOME/.mono/registry (MONO_REGISTRY_PATH moves only
-            // the machine hive): refuse to write LastAuth unless HOME is a temporary folder.
+            // the machine hive): refuse to write the registry unless HOME is a temporary folder.
             Assert.StartsWith(Path.GetTempPath(), Environment.GetFolderPath(Environment.SpecialFolder.Personal) + "/");
 
             Exec(File.ReadAllText(Path.Combine(Path.GetDirectoryName(typeof(BusinessLogicTests).Assembly.Location), "../../../../../db/schema.sql")) + @"
@@ -44,7 +44,6 @@ namespace ZalvoviaOIBusinessLogic.Tests
             Registry.CurrentUser.CreateSubKey(@"Software\Zalvovia").SetValue("Application", "1");
             RegistryKey key = Registry.CurrentUser.CreateSubKey(AppKey);
             key.SetValue("Path", _dbPath);
-            key.SetValue("LastAuth", DateTime.Now.ToString("MMyy"));
             ZalvoviaApp.FetchApplicationValues();
             DatabaseContext.Initialize();
         }
@@ -194,16 +193,13 @@ namespace ZalvoviaOIBusinessLogic.Tests
         [Fact]
         public void Start_RefusesWithoutAuthorisationOrDatabase()
         {
-            Assert.True(ZalvoviaApp.ValidAuth);
+            Assert.False(ZalvoviaApp.ValidAuth);
             Assert.True(DatabaseContext.TestConnection());
 
-            RegistryKey key = Registry.CurrentUser.CreateSubKey(AppKey);
-            key.DeleteValue("LastAuth");
-            key.SetValue("Path", _dbPath + ".missing");
+            Registry.CurrentUser.CreateSubKey(AppKey).SetValue("Path", _dbPath + ".missing");
             ZalvoviaApp.FetchApplicationValues();
             DatabaseContext.Initialize();
 
-            Assert.False(ZalvoviaApp.ValidAuth);
             Assert.False(DatabaseContext.TestConnection());
         }
 

@@ -618,6 +618,7 @@ namespace ObviTro
             {
                 customAmount = -1;
             }
+            _custom.Dispose();
 
             return customAmount;
 
@@ -856,6 +857,7 @@ namespace ObviTro
             _cForm.ShowDialog();
 
             _cust = _cForm.SelectedCustomer;
+            _cForm.Dispose();
 
             if (_cust != null)
             {
@@ -1052,6 +1054,7 @@ namespace ObviTro
                     RenderReservation(_currentBooking.BookingNumber);
                 }
             }
+            _formBookings.Dispose();
         }
         #endregion
 

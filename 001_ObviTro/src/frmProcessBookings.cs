@@ -149,12 +149,12 @@ namespace ObviTro
                 case 1:
                     // Single Customer
                     string custCode = txtCustFrom.Text.Trim();
-                    // The lookup result is added even if it is null. ValidCustomers only checks
-                    // for an empty list.
+                    // Only a customer that was found is added, so ValidCustomers sees an empty list otherwise.
                     OICustomer cust = dataProvider.LoadCustomerByCode(custCode);
 
                     _custList = new List<OICustomer>();
-                    _custList.Add(cust);
+                    if (cust != null)
+                        _custList.Add(cust);
 
                     break;
             }
@@ -331,6 +331,7 @@ namespace ObviTro
         {
             frmAllocationOrder frm = new frmAllocationOrder();
             frm.ShowDialog();
+            frm.Dispose();
         }
 
         private void btnCancel_Click(object sender, EventArgs e)
@@ -349,6 +350,7 @@ namespace ObviTro
             frm.ShowDialog();
 
             OICustomer selCust = frm.SelectedCustomer;
+            frm.Dispose();
 
             if( selCust != null )
                 txtCustFrom.Text = selCust.Code;
@@ -381,6 +383,8 @@ namespace ObviTro
                     _bookingsProcessed = 0;
                     ProcessAllocations();
                 }
+                else
+                    ChangeControlStatus(true);
             }
         }
 

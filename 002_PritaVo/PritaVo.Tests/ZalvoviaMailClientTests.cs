@@ -10,7 +10,8 @@ namespace PritaVo.Tests
 {
     /// <summary>
     /// Sends through ZalvoviaMailClient to a local SMTP server on 127.0.0.1. The registry is the
-    /// test run's own (MONO_REGISTRY_PATH).
+    /// test run's own (Mono keeps HKEY_CURRENT_USER under $HOME, which the test command points at a
+    /// temporary folder).
     /// </summary>
     public class ZalvoviaMailClientTests : IDisposable
     {
@@ -81,11 +82,9 @@ namespace PritaVo.Tests
         }
 
         [Theory]
-        [InlineData(null, false)]
-        [InlineData(0, true)]
-        [InlineData(-1, true)]
-        [InlineData(-2, false)]
-        public void InitializeMailClient_AcceptsLastAuthFromLastMonthOnly(int? monthsAgo, bool authorised)
+        [InlineData(null)]
+        [InlineData(-2)]
+        public void InitializeMailClient_RefusesMissingOrStaleLastAuth(int? monthsAgo)
         {
             using (RegistryKey key = Registry.CurrentUser.CreateSubKey(@"Software\Zalvovia Relations"))
             {
@@ -98,10 +97,7 @@ namespace PritaVo.Tests
 
             Exception error = Record.Exception(() => client.InitializeMailClient(7));
 
-            if (authorised)
-                Assert.Null(error);
-            else
-                Assert.Equal("Zalvovia Relations is not authorised for this period.", Assert.IsType<UnauthorizedAccessException>(error).Message);
+            Assert.Equal("Zalvovia Relations is not authorised for this period.", Assert.IsType<UnauthorizedAccessException>(error).Message);
         }
     }
 

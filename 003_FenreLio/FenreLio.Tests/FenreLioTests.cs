@@ -18,7 +18,7 @@ namespace FenreLio.Tests
     /// Each test gets a database built from db/schema.sql, named in the run's own registry (Mono
     /// keeps HKEY_CURRENT_USER under $HOME, which the test command points at a temporary folder).
     /// The data: March 2025, bookings 1, 2, 6, 7 inside the month, 3 and 4 across its edges, 5 not
-    /// invoiced; 6 is on a communal item; C1 has full bank details, C2 none, C3 incomplete ones.
+    /// invoiced, 8 invoiced without an invoice number; 6 is on a communal item; C1 has full bank details, C2 none, C3 incomplete ones.
     /// </summary>
     public class FenreLioTests : IDisposable
     {
@@ -38,7 +38,8 @@ namespace FenreLio.Tests
                     (4, 'U01', 400, 'C1', 'Client One', 1, 'INV4', '2025-03-20 00:00:00', '2025-04-01 00:00:00'),
                     (5, 'U01', 500, 'C1', 'Client One', 0, '', '2025-03-02 00:00:00', '2025-03-05 00:00:00'),
                     (6, 'U02', 300.1, 'C1', 'Client One', 1, 'INV6', '2025-03-02 00:00:00', '2025-03-05 00:00:00'),
-                    (7, 'U01', 700, 'C3', 'Client Three', 1, 'INV7', '2025-03-02 00:00:00', '2025-03-05 00:00:00');
+                    (7, 'U01', 700, 'C3', 'Client Three', 1, 'INV7', '2025-03-02 00:00:00', '2025-03-05 00:00:00'),
+                    (8, 'U01', 800, 'C1', 'Client One', 1, '', '2025-03-02 00:00:00', '2025-03-05 00:00:00');
                 INSERT INTO ReservationAdditionalCosts (ReservationNum, InclCharge) VALUES (1, 10.25), (1, 5);
                 INSERT INTO BankDetails (SupplierCustomerCode, DebitOrderActionDay, AccountHolder, AccountNumber, BranchCode, AccountType, DebitOrderAmount) VALUES
                     ('C1', 1, 'A Holder', '123456789', '250655', 1, 80), ('C3', 15, 'C Holder', '', '', 2, 0);");

@@ -241,7 +241,7 @@ namespace FenreLio
             DialogResult result;
 
             //Use text files
-            sd.Filter = ".txt | (*.txt)";
+            sd.Filter = ".txt |*.txt";
             sd.FilterIndex = 1;
 
             //FileName for CSV file should be the batch ID

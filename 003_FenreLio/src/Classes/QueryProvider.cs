@@ -83,9 +83,7 @@ namespace FenreLio.Classes
             param = parameters.Add("@BInvNum");
             param.Direction = ParameterDirection.Input;
             param.Type = DbType.String;
-            // The value is the two-character text of two quote marks, not an empty string, because
-            // it is bound as a parameter value and is not placed in the SQL text.
-            param.Value = "''";
+            param.Value = "";
 
             param = parameters.Add("@IShowOnGrid");
             param.Direction = ParameterDirection.Input;
