@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -58,7 +59,12 @@ namespace ObviTro.Tests
 
         object Call(string method, params object[] args)
         {
-            return typeof(frmMain).GetMethod(method, Private).Invoke(_form, args);
+            return Invoke(_form, method, args);
+        }
+
+        static object Invoke(object target, string method, params object[] args)
+        {
+            return target.GetType().GetMethod(method, Private).Invoke(target, args);
         }
 
         T Field<T>(string name)
@@ -184,6 +190,39 @@ namespace ObviTro.Tests
             Call("DeleteSingleAllocation", Res(0), Res(0).Nodes[0]);
             Call("CheckSaveRequired");
             Assert.True(Field<Button>("btnSave").Enabled);
+        }
+
+        [Fact]
+        public void AdvancedAutoAllocation_ReportsARunThatFailed()
+        {
+            // Closes each message box as it comes up and keeps its text.
+            List<string> messages = new List<string>();
+            Timer closer = new Timer { Interval = 100 };
+            closer.Tick += (s, e) =>
+            {
+                foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm").ToList())
+                {
+                    messages.Add((string)box.GetType().GetField("msgbox_text", Private).GetValue(box));
+                    box.Close();
+                }
+            };
+            closer.Start();
+
+            // As btnAdvAutoAlloc_Click opens it for customer C1; the allocations table is gone.
+            using (frmProcessBookings process = new frmProcessBookings { Customer = new OICustomer { Code = "C1" }, StartDate = DateTime.Today.AddMonths(-1), EndDate = DateTime.Today.AddMonths(1) })
+            {
+                Invoke(process, "frmProcessBookings_Load", null, EventArgs.Empty);
+                using (SqliteConnection connection = new SqliteConnection("Data Source=" + _dbPath))
+                {
+                    connection.Open();
+                    new SqliteCommand("DROP TABLE Allocations", connection).ExecuteNonQuery();
+                }
+                Invoke(process, "btnProcess_Click", null, EventArgs.Empty);
+
+                Assert.StartsWith("Auto Allocation Processing failed: ", Assert.Single(messages));
+                Assert.True(((Button)process.GetType().GetField("btnProcess", Private).GetValue(process)).Enabled);
+            }
+            closer.Dispose();
         }
 
         [Theory]

@@ -67,6 +67,9 @@ namespace ObviTro
                 MessageBoxButtons.OK, MessageBoxIcon.Error);
                 Application.Exit();
             }
+
+            // Keeps the mutex alive, and so owned, until the application ends.
+            GC.KeepAlive(runningMutex);
         }
     }
 }

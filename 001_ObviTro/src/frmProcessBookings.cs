@@ -26,6 +26,9 @@ namespace ObviTro
         // Used to indicate that the interface is busy during processing
         private bool _isBusy = false;
 
+        // The error that stopped the last run, if any.
+        private Exception _processError = null;
+
         #endregion
 
         #region Public Members
@@ -205,7 +208,12 @@ namespace ObviTro
             Thread.Sleep(500);
 
             // Present a completed message
-            if (_bookingsProcessed > 0)
+            if (_processError != null)
+            {
+                MessageBox.Show("Auto Allocation Processing failed: " + _processError.Message, "ObviTro",
+                    MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
+            else if (_bookingsProcessed > 0)
             {
                 MessageBox.Show("Auto Allocation Process Completed Successfully.", "ObviTro",
                     MessageBoxButtons.OK, MessageBoxIcon.Information);
@@ -459,7 +467,7 @@ namespace ObviTro
                             allocProcInfo.BookingIndex = custBookingIndex;
 
                             // Update progress indicators 
-                            bgwAllocator.ReportProgress(0, allocProcInfo);
+                            bgwAllocator.ReportProgress(0, allocProcInfo.Copy());
                         }
                     }
                 }
@@ -471,7 +479,7 @@ namespace ObviTro
                 allocProcInfo.CustIndex = custIndex;
 
                 // Update CustInfo only once bookings have been processed.
-                bgwAllocator.ReportProgress(0, allocProcInfo);
+                bgwAllocator.ReportProgress(0, allocProcInfo.Copy());
             }
         }
 
@@ -486,7 +494,8 @@ namespace ObviTro
         // BackGroundWorker Event.
         private void bgwAllocator_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
-            // Reset Busy flag.
+            // Keep the error, if any, then reset Busy flag.
+            _processError = e.Error;
             _isBusy = false;
         }
 
@@ -511,5 +520,14 @@ namespace ObviTro
         public int BookingNumber { get; set; }
         public decimal BookingIndex { get; set; }
         public decimal BookingCount { get; set; }
+
+        /// <summary>
+        /// A snapshot for ReportProgress: the UI reads it later, while the worker goes on changing
+        /// the original.
+        /// </summary>
+        public AutoAllocateProcessInfo Copy()
+        {
+            return (AutoAllocateProcessInfo)MemberwiseClone();
+        }
     }
 }

@@ -140,6 +140,8 @@ namespace FenreLio.Tests
         {
             ClientSettings settings = new ClientSettings { AccOption = 1, AmtOption = 2, ExtraOption3 = 3 };
             settings.SaveClientSettings();
+            // Saved again, the same settings update the row they inserted.
+            settings.SaveClientSettings();
             ClientSettings loaded = new ClientSettings();
             loaded.LoadClientSettings();
             Assert.Equal(new[] { 1, 0, 2, 0, 0, 3 }, new[] { loaded.AccOption, loaded.DescOption, loaded.AmtOption, loaded.ExtraOption1, loaded.ExtraOption2, loaded.ExtraOption3 });

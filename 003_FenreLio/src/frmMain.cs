@@ -266,12 +266,13 @@ namespace FenreLio
         /// <returns></returns>
         private string GetUniqueBatchID()
         {
-            // Parts are the two-digit year, then month, day, hour, minute and second with no zero
-            // padding. For example, year 2031, month 4, day 9, 8:05:07 gives "Batch_3149857".
-            string uid = "Batch_" + DateTime.Now.Year.ToString().Substring(2);
-            uid += DateTime.Now.Month.ToString();
-            uid += DateTime.Now.Day.ToString() + DateTime.Now.Hour.ToString();
-            uid += DateTime.Now.Minute.ToString() + DateTime.Now.Second.ToString();
+            // Parts are the two-digit year, then month, day, hour, minute and second, two digits
+            // each, from one clock reading. For example, 2031-04-09 8:05:07 gives "Batch_310409080507".
+            DateTime now = DateTime.Now;
+            string uid = "Batch_" + now.Year.ToString().Substring(2);
+            uid += now.Month.ToString("00");
+            uid += now.Day.ToString("00") + now.Hour.ToString("00");
+            uid += now.Minute.ToString("00") + now.Second.ToString("00");
 
             return uid;
         }
@@ -462,9 +463,8 @@ namespace FenreLio
         {
             string output;
             string batchUID = txtBatchUID.Text.Trim();
-            // In a custom format, "/" is replaced by the current culture's date separator, so the
-            // written separator depends on the machine culture.
-            string actionDay = dtpActionDay.Value.ToString("yyyy/MM/dd");
+            // The invariant culture keeps "/" as the separator on every machine.
+            string actionDay = dtpActionDay.Value.ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture);
 
             // The second field is last, so it gets quotes but no trailing comma.
             output = Format(batchUID) + SurroundQuotes(actionDay);

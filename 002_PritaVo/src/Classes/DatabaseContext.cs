@@ -39,14 +39,14 @@ namespace PritaVo.Classes
         }
 
         /// <summary>
-        /// Puts the path into the quoted Data Source value. For example, C:\Data\app.mdb becomes
-        /// Data Source='C:\Data\app.mdb'.
+        /// Puts the path into the quoted Data Source value, doubling any quote in it. For example,
+        /// C:\Data\app.mdb becomes Data Source='C:\Data\app.mdb'.
         /// </summary>
         string GenerateAccessConnString(string dbPath)
         {
             const string access97connstring = @"Provider=Microsoft.Jet.OLEDB.4.0;Data Source='{0}';Persist Security Info=True;Jet OLEDB:Database Password=YOUR_DB_PASSWORD";
 
-            return string.Format(access97connstring, dbPath);
+            return string.Format(access97connstring, dbPath.Replace("'", "''"));
         }
 
         /// <summary>
@@ -86,8 +86,8 @@ namespace PritaVo.Classes
         {
             try
             {
-                _connection.Open();
-                _connection.Close();
+                OpenConnection();
+                CloseConnection();
                 return true;
             }
             catch (OleDbException sqlex)

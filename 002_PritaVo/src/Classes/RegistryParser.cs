@@ -66,6 +66,7 @@ namespace PritaVo.Classes
                     _error = true;
                     val = "";   // catch any error
                 }
+                rKey.Close();
             }
             return val;
         }
@@ -77,7 +78,10 @@ namespace PritaVo.Classes
         {
             RegistryKey key = _key.OpenSubKey(subKey, true);
             if (key != null)
+            {
                 key.SetValue(name, value);
+                key.Close();
+            }
         }
 
         //properties

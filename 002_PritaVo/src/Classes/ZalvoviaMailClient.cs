@@ -62,6 +62,7 @@ namespace PritaVo.Classes
                 }
                 finally
                 {
+                    client.Dispose();
                     client = null;
                     // Disposing the message also releases the attachment file streams.
                     message.Dispose();

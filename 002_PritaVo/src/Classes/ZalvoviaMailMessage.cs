@@ -84,7 +84,16 @@ namespace PritaVo.Classes
             message.IsBodyHtml = _bodyHTML;
 
             SetMessageCCAddresses(message);
-            SetMessageAttachments(message);
+            try
+            {
+                SetMessageAttachments(message);
+            }
+            catch
+            {
+                // Releases the files of the attachments already added.
+                message.Dispose();
+                throw;
+            }
             
             // An unmatched priority value leaves the MailPriority default, which is Normal.
             switch(_priority)

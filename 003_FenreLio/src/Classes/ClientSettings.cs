@@ -137,8 +137,14 @@ namespace FenreLio.Classes
             Parameters parameters = this.GetQueryParameters();
             Parameter param;
             string updateQuery;
-            // Only a loaded row with a nonzero Id is updated; otherwise a new row is inserted. _id
-            // is not changed by the insert, so saving the same instance again inserts another row.
+            // Settings that were not loaded, or were inserted by an earlier save, take the Id of
+            // the one stored row, so that it is updated; only with no stored row is one inserted.
+            if (this._id == 0)
+            {
+                DataTable dtStored = this._dbContext.ExecuteQueryDS("SELECT Id FROM SagePayExportSettings WHERE SettingType = 1", null);
+                if (dtStored.Rows.Count == 1)
+                    this._id = Convert.ToInt32(dtStored.Rows[0]["Id"]);
+            }
             if (this._id == 0)
             {
                 updateQuery = "INSERT INTO SagePayExportSettings(SettingType, AccOption, ";

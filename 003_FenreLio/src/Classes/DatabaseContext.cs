@@ -34,7 +34,7 @@ namespace FenreLio.Classes
         private string GenerateAccessConnString(string dbPath)
         {
             string connString = "Provider=Microsoft.Jet.OLEDB.4.0;" +
-                "Data Source='" + dbPath + "';" +
+                "Data Source='" + dbPath.Replace("'", "''") + "';" +
                 "Persist Security Info=True;" +
                 "Jet OLEDB:Database Password=<DB_PASSWORD>";
             return connString;
