@@ -152,7 +152,8 @@ namespace ObviTro
                 case 1:
                     // Single Customer
                     string custCode = txtCustFrom.Text.Trim();
-                    // Only a customer that was found is added, so ValidCustomers sees an empty list otherwise.
+                    // Only a customer that was found is added, so ValidCustomers sees an empty list
+                    // otherwise.
                     OICustomer cust = dataProvider.LoadCustomerByCode(custCode);
 
                     _custList = new List<OICustomer>();

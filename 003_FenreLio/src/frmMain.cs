@@ -267,7 +267,8 @@ namespace FenreLio
         private string GetUniqueBatchID()
         {
             // Parts are the two-digit year, then month, day, hour, minute and second, two digits
-            // each, from one clock reading. For example, 2031-04-09 8:05:07 gives "Batch_310409080507".
+            // each, from one clock reading. For example, 2031-04-09 8:05:07 gives
+            // "Batch_310409080507".
             DateTime now = DateTime.Now;
             string uid = "Batch_" + now.Year.ToString().Substring(2);
             uid += now.Month.ToString("00");
