@@ -94,20 +94,13 @@ namespace ObviTro
             // designer column widths are kept as they are.
             if (this.Width >= 1035 && this.Height >= 606)
             {
-                int SplitterLocation = spltRentAllocations.SplitterDistance;
-                Decimal PercentWidth;
+                int splitterLocation = spltRentAllocations.SplitterDistance;
 
-                // Integer arithmetic runs before the decimal cast, so the percentage is truncated
-                // and Math.Round never changes it. With SplitterDistance 445, 445*28/100 gives
-                // 124, not 124.6.
-                PercentWidth = (Decimal)((SplitterLocation * 28)/100);
-                tvwResAllocations.Columns[0].Width = Convert.ToInt32(Math.Round(PercentWidth ,0));
-
-                PercentWidth = (Decimal)((SplitterLocation * 20) /100);
-                tvwResAllocations.Columns[1].Width = Convert.ToInt32(Math.Round(PercentWidth, 0));
-
-                PercentWidth = (Decimal)((SplitterLocation * 17) / 100);
-                tvwResAllocations.Columns[2].Width = Convert.ToInt32(Math.Round(PercentWidth, 0));
+                // Integer arithmetic truncates the percentage. With SplitterDistance 445,
+                // 445*28/100 gives 124, not 124.6.
+                tvwResAllocations.Columns[0].Width = (splitterLocation * 28) / 100;
+                tvwResAllocations.Columns[1].Width = (splitterLocation * 20) / 100;
+                tvwResAllocations.Columns[2].Width = (splitterLocation * 17) / 100;
                 // Total, Allocated and Outstanding share one width, so columns 2, 3 and 4 together
                 // take about 51% of the splitter distance.
                 tvwResAllocations.Columns[3].Width = tvwResAllocations.Columns[2].Width;
@@ -120,16 +113,12 @@ namespace ObviTro
         {
             if (this.Width >= 1035 && this.Height >= 606)
             {
-                int ReceiptTreeWidth = this.tvwRecAllocations.Width;
-                Decimal PercentWidth;
+                int receiptTreeWidth = this.tvwRecAllocations.Width;
 
                 // The receipt tree is sized from its own width, not the splitter. With width 299,
                 // 299*48/100 gives 143, and each of the other two columns gets 77.
-                PercentWidth = (Decimal)((ReceiptTreeWidth * 48) / 100);
-                tvwRecAllocations.Columns[0].Width = Convert.ToInt32(Math.Round(PercentWidth, 0));
-
-                PercentWidth = (Decimal)((ReceiptTreeWidth * 26) / 100);
-                tvwRecAllocations.Columns[1].Width = Convert.ToInt32(Math.Round(PercentWidth, 0));
+                tvwRecAllocations.Columns[0].Width = (receiptTreeWidth * 48) / 100;
+                tvwRecAllocations.Columns[1].Width = (receiptTreeWidth * 26) / 100;
                 tvwRecAllocations.Columns[2].Width = tvwRecAllocations.Columns[1].Width;
 
             }
@@ -154,17 +143,17 @@ namespace ObviTro
         #region Reservations View/Filter Operations
         private void LoadBookingList()
         {
-            BookingDataProvider _provider = new BookingDataProvider();
+            BookingDataProvider provider = new BookingDataProvider();
             // The times of day are dropped from the pickers so the provider gets whole-day
             // boundaries.
             DateTime fromDate = new DateTime(dtpFrom.Value.Year, dtpFrom.Value.Month, dtpFrom.Value.Day);
             DateTime toDate = new DateTime(dtpTo.Value.Year, dtpTo.Value.Month, dtpTo.Value.Day);
 
-            _provider.StartDate = fromDate;
-            _provider.EndDate = toDate;
+            provider.StartDate = fromDate;
+            provider.EndDate = toDate;
             // This needs _cust to be set. btnLoadRes_Click checks for it, and the button is only
             // enabled once a customer has been picked.
-            _custBookings = _provider.GetAllBookingsForCustomer(_cust.Code, true);
+            _custBookings = provider.GetAllBookingsForCustomer(_cust.Code, true);
             
         }
         private void DisplayBookingList()
@@ -524,8 +513,8 @@ namespace ObviTro
                     if (result == DialogResult.Yes)
                     {
                         this.Cursor = Cursors.WaitCursor;
-                        ReservationNode BookingLineItem = (ReservationNode)item.Parent;
-                        DeleteSingleAllocation(BookingLineItem, item);
+                        ReservationNode bookingLineItem = (ReservationNode)item.Parent;
+                        DeleteSingleAllocation(bookingLineItem, item);
 
                         noMessageNeeded = true;
                     }
@@ -603,22 +592,22 @@ namespace ObviTro
         private decimal GetCustomAmount(TreeNodeAdv sourceNode)
         {
             ReceiptNode sourceParent = (ReceiptNode)sourceNode.Tag;
-            frmCustomAmount _custom = new frmCustomAmount();
+            frmCustomAmount frmCustomAmount = new frmCustomAmount();
 
             decimal customAmount = 0;
-            _custom.MaximumAmount = Convert.ToDecimal(sourceParent.Available);
+            frmCustomAmount.MaximumAmount = Convert.ToDecimal(sourceParent.Available);
             
-            _custom.ShowDialog();
+            frmCustomAmount.ShowDialog();
 
-            if (_custom.DialogResult == DialogResult.OK)
+            if (frmCustomAmount.DialogResult == DialogResult.OK)
             {
-                customAmount = _custom.Amount;
+                customAmount = frmCustomAmount.Amount;
             }
             else
             {
                 customAmount = -1;
             }
-            _custom.Dispose();
+            frmCustomAmount.Dispose();
 
             return customAmount;
 
@@ -746,9 +735,9 @@ namespace ObviTro
         {
             this.Cursor = Cursors.WaitCursor;
 
-            AutoAllocator _autoAllocator = new AutoAllocator();
+            AutoAllocator autoAllocator = new AutoAllocator();
             // The shown code always passes 0 as the second argument.
-            _autoAllocator.AutoAllocateBooking(_currentBooking, 0);
+            autoAllocator.AutoAllocateBooking(_currentBooking, 0);
 
             this.Cursor = Cursors.Default;
         }
@@ -795,12 +784,12 @@ namespace ObviTro
             // Receipt parents: gray when nothing is available, otherwise black
             if (tvwRecAllocations.ItemCount > 0)
             {
-                ReceiptNode column = (ReceiptNode)e.Node.Tag;
+                ReceiptNode receiptNode = (ReceiptNode)e.Node.Tag;
                 decimal amount = 0;
 
-                if (column.Type != RecNodeType.AllocationChild)
+                if (receiptNode.Type != RecNodeType.AllocationChild)
                 {
-                    amount = TryParseHelper.TryParseFloat(column.Available);
+                    amount = TryParseHelper.TryParseFloat(receiptNode.Available);
                     
                     if (amount == 0)
                     {
@@ -821,14 +810,14 @@ namespace ObviTro
                 decimal allocated = 0;
                 decimal reservation = 0;
 
-                ReservationNode column = (ReservationNode)e.Node.Tag;
-                if (column.Type != ResNodeType.AllocationChild)
+                ReservationNode reservationNode = (ReservationNode)e.Node.Tag;
+                if (reservationNode.Type != ResNodeType.AllocationChild)
                 {
 
                     // The totals are display strings parsed back to numbers. A parse result that
                     // equals the total, including both being 0, draws the row gray.
-                    allocated = TryParseHelper.TryParseFloat(column.TotalAllocated);
-                    reservation = TryParseHelper.TryParseFloat(column.Total);
+                    allocated = TryParseHelper.TryParseFloat(reservationNode.TotalAllocated);
+                    reservation = TryParseHelper.TryParseFloat(reservationNode.Total);
                     
                     if (allocated != reservation)
                     {
@@ -853,11 +842,11 @@ namespace ObviTro
         }
         private void btnSelectCustomer_Click(object sender, EventArgs e)
         {
-            frmCustomers _cForm = new frmCustomers();
-            _cForm.ShowDialog();
+            frmCustomers frmCustomers = new frmCustomers();
+            frmCustomers.ShowDialog();
 
-            _cust = _cForm.SelectedCustomer;
-            _cForm.Dispose();
+            _cust = frmCustomers.SelectedCustomer;
+            frmCustomers.Dispose();
 
             if (_cust != null)
             {
@@ -874,7 +863,7 @@ namespace ObviTro
             ResetForm();
             ResetDateRange();
 
-            _cForm = null;
+            frmCustomers = null;
         }
         private void btnLoadRes_Click(object sender, EventArgs e)
         {
@@ -1039,22 +1028,22 @@ namespace ObviTro
         }
         private void btnAdvAutoAlloc_Click(object sender, EventArgs e)
         {
-            frmProcessBookings _formBookings = new frmProcessBookings();
-            _formBookings.Customer = _cust;
-            _formBookings.StartDate = dtpFrom.Value;
-            _formBookings.EndDate = dtpTo.Value;
-            _formBookings.ShowDialog();
+            frmProcessBookings frmProcessBookings = new frmProcessBookings();
+            frmProcessBookings.Customer = _cust;
+            frmProcessBookings.StartDate = dtpFrom.Value;
+            frmProcessBookings.EndDate = dtpTo.Value;
+            frmProcessBookings.ShowDialog();
 
             // The view is only refreshed when a booking is open and the dialog reports that it
             // processed something.
             if (_currentBooking != null)
             {
-                if (_formBookings.Processed)
+                if (frmProcessBookings.Processed)
                 {
                     RenderReservation(_currentBooking.BookingNumber);
                 }
             }
-            _formBookings.Dispose();
+            frmProcessBookings.Dispose();
         }
         #endregion
 
@@ -1172,7 +1161,6 @@ namespace ObviTro
 
                         // The selection is cleared so the next drag starts from a fresh pick and
                         // does not reuse this receipt by mistake.
-                        tvwRecAllocations.SelectedNode = null;
                         tvwRecAllocations.SelectedNode = null;
 
                         CheckSaveRequired();
