@@ -46,11 +46,11 @@ namespace ObviTro
                 // Check if we have evolution to connect.
                 if (!abortApp && ZalvoviaApp.InterfaceType == TPInterfaceType.Evolution)
                 {
-                    string isopen = ZalvoviaApp.ConnectEvolution();
-                    if (isopen != "")
+                    string evolutionError = ZalvoviaApp.ConnectEvolution();
+                    if (evolutionError != "")
                     {
                         abortApp = true;
-                        MessageBox.Show("Evolution Error: " + isopen, "ObviTro",
+                        MessageBox.Show("Evolution Error: " + evolutionError, "ObviTro",
                             MessageBoxButtons.OK, MessageBoxIcon.Error);
                     }
                 }

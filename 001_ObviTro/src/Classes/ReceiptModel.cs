@@ -64,7 +64,7 @@ namespace ObviTro.Classes
         private ReceiptNode FindExistingChild(ReceiptNode parentNode, AllocationType allocType, int id)
         {
             ReceiptNode childNode = null;
-            int Id;
+            int childId;
             // Returns the first child that matches, or null when none do; the loop resets
             // childNode so a non-match is never returned.
             foreach (Node node in parentNode.Nodes)
@@ -76,19 +76,19 @@ namespace ObviTro.Classes
                     // never match a booking number.
                     if (childNode.AddCostId == -1)
                     {
-                        Id = Convert.ToInt32(childNode.DocumentNum);
+                        childId = Convert.ToInt32(childNode.DocumentNum);
                     }
                     else
                     {
-                        Id = -1;
+                        childId = -1;
                     }
                 }
                 else
                 {
-                    Id = Convert.ToInt32(childNode.AddCostId);
+                    childId = childNode.AddCostId;
                 }
 
-                if (Id == id)
+                if (childId == id)
                 {
                     break;
                 }
