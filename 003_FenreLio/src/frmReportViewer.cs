@@ -53,13 +53,13 @@ namespace FenreLio
                 // Client DO's error report
                 #region Case: ReportType.ErrorReport
                 case ReportType.ErrorReport:
-                    rptDataErrors report7 = new rptDataErrors();
-                    report7.SetDataSource(_reportData);
+                    rptDataErrors errorReport = new rptDataErrors();
+                    errorReport.SetDataSource(_reportData);
                     // The counts are passed as text. The parameter names InvalidDO and ValidDO
                     // must match those defined in the report.
-                    report7.SetParameterValue("InvalidDO", this._invalidCount.ToString());
-                    report7.SetParameterValue("ValidDO", this._validCount.ToString());
-                    crViewer1.ReportSource = report7;    // Display the report
+                    errorReport.SetParameterValue("InvalidDO", this._invalidCount.ToString());
+                    errorReport.SetParameterValue("ValidDO", this._validCount.ToString());
+                    crViewer1.ReportSource = errorReport;    // Display the report
 
                     break;
                 #endregion
